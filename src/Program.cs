@@ -41,19 +41,19 @@ namespace SimpleSudoku
 
             if (index != 81)
             {
-                bool[] src = new bool[10];
+                bool[] used = new bool[10];
                 for (int j = 0; j < 9; j++)
                 {
                     // Marks digits already used in the cell's 3×3 block, row and column. For index
                     // 40, the block starts at 40/27*27 + 40%9/3*3 = 27 + 3 = 30. Zeros land in
-                    // src[0], which is never tested.
-                    src[puzzle[index / 27 * 27 + j / 3 * 9 + index % 9 / 3 * 3 + j % 3]] =
-                    src[puzzle[index / 9 * 9 + j]] =
-                    src[puzzle[index % 9 + 9 * j]] = true;
+                    // used[0], which is never tested.
+                    used[puzzle[index / 27 * 27 + j / 3 * 9 + index % 9 / 3 * 3 + j % 3]] =
+                    used[puzzle[index / 9 * 9 + j]] =
+                    used[puzzle[index % 9 + 9 * j]] = true;
                 }
                 for (int j = 1; j <= 9; j++)
                 {
-                    if (!src[j] && Solve(ref puzzle, index, j))
+                    if (!used[j] && Solve(ref puzzle, index, j))
                         return true;
                 }
                 puzzle[index] = 0;
